@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="Image.aspx.cs" Inherits="Image" %>
