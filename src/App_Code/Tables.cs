@@ -14,7 +14,7 @@ namespace ALVATIA
             public Columns(string name, string type, string size = null, bool allowNull = true, bool identity = false, string defaultValue = null, bool primaryKey = false)
             {
                 Sql = "[" + name + "] " + type + (size == null ? "" : "(" + size + ")") + (identity ? " IDENTITY(1,1)" : "")
-                    + (allowNull ? " NULL" : " NOT NULL") + (defaultValue == null ? "" : " DEFAULT " + defaultValue) + (primaryKey ? " PRIMARY KEY" : "");
+                    + (allowNull && !identity && !primaryKey ? " NULL" : " NOT NULL") + (defaultValue == null ? "" : " DEFAULT " + defaultValue) + (primaryKey ? " PRIMARY KEY" : "");
             }
         }
 
