@@ -21,13 +21,13 @@ public partial class Image : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        string urlImg = Context.Request["ImageUrl"].ToString();
-        int largura = int.Parse(Context.Request["W"].ToString());
+        string urlImg = Context.Request["ImageUrl"];
+        int largura = int.Parse(Context.Request["W"]);
         System.Drawing.Bitmap BitmapOriginal = new Bitmap(System.Web.HttpContext.Current.Server.MapPath(urlImg));
         BitmapOriginal.SetResolution(1, 1);
-        double ratio = ((double)largura / (double)BitmapOriginal.Width);
+        double ratio = ((double)largura / BitmapOriginal.Width);
         ratio *= BitmapOriginal.Height;
-        System.Drawing.Image Thumbnail = BitmapOriginal.GetThumbnailImage(largura, (int)ratio, new System.Drawing.Image.GetThumbnailImageAbort(MyCallbackDelegate), IntPtr.Zero);
+        System.Drawing.Image Thumbnail = BitmapOriginal.GetThumbnailImage(largura, (int)ratio, new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
         MemoryStream ms = new MemoryStream();
         Thumbnail.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
         Byte[] imagem = ms.ToArray();
@@ -37,7 +37,7 @@ public partial class Image : System.Web.UI.Page
         this.Context.Response.BinaryWrite(imagem);
     }
 
-    public static bool MyCallbackDelegate()
+    public static bool ThumbnailCallback()
     {
         return false;
     }
