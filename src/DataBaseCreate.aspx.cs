@@ -20,8 +20,6 @@ public partial class DataBaseCreate : System.Web.UI.Page
         c1.Add(new ALVATIA.Tables.Columns("Mapa", "varchar", "500"));
         List<ALVATIA.Tables.Constraints> ctr1 = new List<ALVATIA.Tables.Constraints>();
         ALVATIA.Tables.Create("Dentistas", c1, ctr1);
-        c1 = null;
-        ctr1 = null;
         
         //Tabela Dicas
         c1 = new List<ALVATIA.Tables.Columns>();
@@ -31,8 +29,6 @@ public partial class DataBaseCreate : System.Web.UI.Page
         c1.Add(new ALVATIA.Tables.Columns("Data", "datetime"));
         ctr1 = new List<ALVATIA.Tables.Constraints>();
         ALVATIA.Tables.Create("Dicas", c1, ctr1);
-        c1 = null;
-        ctr1 = null;
         
         
         
