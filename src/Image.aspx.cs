@@ -31,7 +31,9 @@ public partial class Image : System.Web.UI.Page
         MemoryStream ms = new MemoryStream();
         Thumbnail.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
         Byte[] imagem = ms.ToArray();
-        ms.Dispose(); Thumbnail.Dispose(); BitmapOriginal.Dispose();
+        ms.Dispose();
+        Thumbnail.Dispose();
+        BitmapOriginal.Dispose();
         this.Context.Response.ContentType = "image/x-jpeg";
         this.Context.Response.Clear();
         this.Context.Response.BinaryWrite(imagem);
